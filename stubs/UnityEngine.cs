@@ -22,7 +22,7 @@ public struct Ray {
 
 public struct RaycastHit {
 	public Collider collider;
-	public Transform transform;
+	public Transform transform { get { return collider.transform; } }
 }
 
 public class GameObject {
@@ -152,7 +152,6 @@ public static class Physics {
 				Collider box = found.GetComponent<Collider>();
 				if (box != null && found.activeInHierarchy && !box.Holds(origin) && box.Holds(origin + direction * step)) {
 					hit.collider = box;
-					hit.transform = box.transform;
 					return true;
 				}
 			}
