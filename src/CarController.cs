@@ -4,7 +4,6 @@ public class CarController : MonoBehaviour {
 	public float speed = 5f;
 	bool paused;
 
-	// Update is called once per frame
 	void Update () {
 		if(!paused){
 			transform.Translate(0, 0, Input.GetAxis("Vertical") * speed * Time.deltaTime);

@@ -3,7 +3,6 @@ using UnityEngine;
 public class Parkingstrategy : MonoBehaviour {
 	public static bool park1, park2, park3, park4;
 
-	// Update is called once per frame
 	void Update () {
 		// A ray cast up from each corner hits the bus standing over it.
 		Vector3 half = gameObject.GetComponent<Collider>().size * 0.5f;

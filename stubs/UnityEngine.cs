@@ -67,9 +67,11 @@ public class Component {
 
 public class Transform : Component {
 	public Vector3 position, localEulerAngles;
-	public Transform parent;
+	Transform parentTransform;
+	List<Transform> children = new List<Transform>();
 
-	public Transform GetChild (int index) { return Engine.objects.FindAll(found => found.transform.parent == this)[index].transform; }
+	public Transform parent { get { return parentTransform; } set { parentTransform = value; if (value != null) value.children.Add(this); } }
+	public Transform GetChild (int index) { return children[index]; }
 	public void Translate (float x, float y, float z) { position = position + new Vector3(x, y, z); }
 	// Rotation is not applied.
 	public Vector3 TransformDirection (Vector3 direction) { return direction; }

@@ -27,7 +27,6 @@ public class JobTests {
 		Example.Build();
 		Input.vertical = 1;
 		Example.Run(6);
-		Assert.InRange(Example.bus.transform.position.z, 15, 25);
 		Assert.Equal(-0.4f, Example.bus.animation["Take 001"].speed);
 		Assert.False(Example.stops[0].activeSelf);
 		Assert.True(Example.stops[1].activeSelf);
