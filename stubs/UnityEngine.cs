@@ -149,16 +149,11 @@ public static class Physics {
 
 	public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hit, float distance) {
 		hit = new RaycastHit();
-		for (float step = 0; step <= distance; step += 0.01f) {
-			foreach (GameObject found in Engine.objects) {
-				Collider box = found.GetComponent<Collider>();
-				if (box != null && found.activeInHierarchy && !box.Holds(origin) && box.Holds(origin + direction * step)) {
-					hit.collider = box;
-					return true;
-				}
-			}
+		List<Collider> boxes = Engine.objects.ConvertAll(found => found.GetComponent<Collider>()).FindAll(box => box != null && box.gameObject.activeInHierarchy && !box.Holds(origin));
+		for (float step = 0; step <= distance && hit.collider == null; step += 0.01f) {
+			hit.collider = boxes.Find(box => box.Holds(origin + direction * step));
 		}
-		return false;
+		return hit.collider != null;
 	}
 }
 
