@@ -45,7 +45,7 @@ GameObject temp;
 			if (Physics.Raycast(transform.position,transform.TransformDirection(-Vector3.up), 
 			                    out hit, 5.0f)){
 				foreach(GameObject passenger in PassengerStart){
-					if(hit.collider.gameObject.transform.parent.gameObject ==passenger){
+					if(hit.collider.gameObject.transform.parent.gameObject ==passenger && temp != passenger){
 						Applybrakes = true;
 						temp = passenger;
 						busdoorclose = false;

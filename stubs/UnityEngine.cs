@@ -50,7 +50,7 @@ public class GameObject {
 	public T GetComponent<T> () where T : Component { return components.Find(component => component is T) as T; }
 	public void SendMessage (string method, object value) { components.ForEach(component => component.Call(method, value)); }
 	public static GameObject Find (string name) { return Engine.objects.Find(found => found.activeInHierarchy && found.name == name); }
-	public static GameObject FindGameObjectWithTag (string tag) { return Engine.objects.Find(found => found.activeInHierarchy && found.tag == tag); }
+	public static GameObject FindGameObjectWithTag (string tag) { return Engine.objects.Find(found => found.tag == tag); }
 }
 
 public class Component {
@@ -73,7 +73,6 @@ public class Transform : Component {
 	public Transform parent { get { return parentTransform; } set { parentTransform = value; if (value != null) value.children.Add(this); } }
 	public Transform GetChild (int index) { return children[index]; }
 	public void Translate (float x, float y, float z) { position = position + new Vector3(x, y, z); }
-	// Rotation is not applied.
 	public Vector3 TransformDirection (Vector3 direction) { return direction; }
 }
 
@@ -93,10 +92,9 @@ public class Camera : Component {
 public class AnimationState { public float speed = 1; }
 
 public class Animation : Component {
-	public bool isPlaying;
 	AnimationState clip = new AnimationState();
 	public AnimationState this[string name] { get { return clip; } }
-	public void Play () { isPlaying = true; }
+	public void Play () { }
 }
 
 public class MonoBehaviour : Component {

@@ -29,6 +29,7 @@ public class JobTests {
 		Example.Run(6);
 		Assert.Equal(-0.4f, Example.bus.animation["Take 001"].speed);
 		Assert.False(Example.stops[0].activeSelf);
+		Assert.True(Example.stops[0].transform.GetChild(0).position.z < 11);
 		Assert.True(Example.stops[1].activeSelf);
 		Assert.False(Example.endScreen.activeSelf);
 		Example.Run(10);
@@ -41,6 +42,6 @@ public class JobTests {
 		Example.bus.GetComponent<Collider>().size = new Vector3(2, 1, 3);
 		Input.vertical = 1;
 		Example.Run(6);
-		Assert.False(Example.bus.animation.isPlaying);
+		Assert.True(Example.stops[0].activeSelf);
 	}
 }
