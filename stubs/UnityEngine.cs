@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only what src/ calls, plus Engine, the host's calls.
+// A plain stand-in for the Unity engine: only what src/ calls, plus Engine for the host.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -50,7 +50,7 @@ public class GameObject {
 	public T GetComponent<T> () where T : Component { return components.Find(component => component is T) as T; }
 	public void SendMessage (string method, object value) { components.ForEach(component => component.Call(method, value)); }
 	public static GameObject Find (string name) { return Engine.objects.Find(found => found.activeInHierarchy && found.name == name); }
-	public static GameObject FindGameObjectWithTag (string tag) { return Engine.objects.Find(found => found.tag == tag); }
+	public static GameObject FindGameObjectWithTag (string tag) { return Engine.objects.Find(found => found.activeInHierarchy && found.tag == tag); }
 }
 
 public class Component {
