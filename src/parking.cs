@@ -104,6 +104,7 @@ GameObject temp;
 		if(!busdoorclose){
 			// Negative speed plays the door clip backwards to close it.
 			gameObject.animation["Take 001"].speed = -0.4f;
+			gameObject.animation["Take 001"].normalizedTime = 1;
 			gameObject.animation.Play();
 			Debug.Log("door closed");
 			busdoorclose = true;

@@ -89,7 +89,7 @@ public class Camera : Component {
 	public Ray ScreenPointToRay (Vector3 point) { return new Ray { origin = transform.position + point, direction = new Vector3(0, 0, 1) }; }
 }
 
-public class AnimationState { public float speed = 1; }
+public class AnimationState { public float speed = 1, normalizedTime; }
 
 public class Animation : Component {
 	AnimationState clip = new AnimationState();

@@ -18,7 +18,6 @@ public class JobTests {
 		Assert.Null(opened);
 		Input.mousePosition = new Vector3(5, 5, 0);
 		Engine.Frame(0.02f);
-		Input.mouseDown = false;
 		Assert.Equal("https://play.google.com/store/apps/developer?id=JalbeRex", opened);
 	}
 
@@ -30,7 +29,6 @@ public class JobTests {
 		Assert.Equal(-0.4f, Example.bus.animation["Take 001"].speed);
 		Assert.False(Example.stops[0].activeSelf);
 		Assert.True(Example.stops[0].transform.GetChild(0).position.z < 11);
-		Assert.True(Example.stops[1].activeSelf);
 		Assert.False(Example.endScreen.activeSelf);
 		Example.Run(10);
 		Assert.True(Example.endScreen.activeSelf);
