@@ -12,9 +12,9 @@ public class more_games : MonoBehaviour {
 
 		// Looked up every frame, so the scene needs an object named "UICamera" with a camera, or
 		// this throws.
-		Camera camera_null = GameObject.Find("UICamera").camera;
+		Camera uiCamera = GameObject.Find("UICamera").camera;
 		RaycastHit hit;
-		Ray ray = camera_null.ScreenPointToRay(Input.mousePosition);
+		Ray ray = uiCamera.ScreenPointToRay(Input.mousePosition);
 	
 		if(Input.GetMouseButtonDown(0))
 		{
