@@ -22,7 +22,7 @@ private bool Applybrakes;
 			
 
 	}
-GameObject temp;
+GameObject stop;
 	bool busAnimation;
 	bool busdoorclose;
 	int next;
@@ -45,9 +45,9 @@ GameObject temp;
 			if (Physics.Raycast(transform.position,transform.TransformDirection(-Vector3.up), 
 			                    out hit, 5.0f)){
 				foreach(GameObject passenger in PassengerStart){
-					if(hit.collider.gameObject.transform.parent.gameObject ==passenger && temp != passenger){
+					if(hit.collider.gameObject.transform.parent.gameObject ==passenger && stop != passenger){
 						Applybrakes = true;
-						temp = passenger;
+						stop = passenger;
 						busdoorclose = false;
 					}
 				}	
@@ -61,9 +61,9 @@ GameObject temp;
 			// The first stop's passengers start visible; stops after odd counts need their three
 			// children shown here.
 			if(next%2 != 0){
-				temp.transform.GetChild(0).gameObject.SetActive(true);
-				temp.transform.GetChild(1).gameObject.SetActive(true);
-				temp.transform.GetChild(2).gameObject.SetActive(true);
+				stop.transform.GetChild(0).gameObject.SetActive(true);
+				stop.transform.GetChild(1).gameObject.SetActive(true);
+				stop.transform.GetChild(2).gameObject.SetActive(true);
 			}
 			// These coroutines run on fixed delays: door opens at 1s, passengers move at 1s,
 			// vanish and the bus resumes at 2s, door closes at 3s.
@@ -89,13 +89,13 @@ GameObject temp;
 
 	IEnumerator PassengerMove(){
 		yield return new WaitForSeconds(1f);
-		temp.transform.GetChild(0).animation.Play();
+		stop.transform.GetChild(0).animation.Play();
 		// Runs only once, so each passenger moves 1.5 times one frame's delta, not a steady walk.
-		temp.transform.GetChild(0).transform.Translate(0,0,1.5f * Time.deltaTime);
-		temp.transform.GetChild(1).animation.Play();
-		temp.transform.GetChild(1).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
-		temp.transform.GetChild(2).animation.Play();
-		temp.transform.GetChild(2).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(0).transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(1).animation.Play();
+		stop.transform.GetChild(1).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(2).animation.Play();
+		stop.transform.GetChild(2).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
 		
 	}
 
@@ -131,7 +131,7 @@ GameObject temp;
 		yield return new WaitForSeconds(2f);
 		StopCoroutine("Busanimation");
 		gameObject.GetComponent<CarController>().Pause(false);
-		temp.gameObject.SetActive(false);
+		stop.gameObject.SetActive(false);
 		busAnimation = false;
 		cubeRotation.GetComponent<CubeRotate>().SetCameraFlagfront();
 	}
