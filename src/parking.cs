@@ -45,7 +45,7 @@ GameObject stop;
 			if (Physics.Raycast(transform.position,transform.TransformDirection(-Vector3.up), 
 			                    out hit, 5.0f)){
 				foreach(GameObject passenger in PassengerStart){
-					if(hit.collider.gameObject.transform.parent.gameObject ==passenger && stop != passenger){
+					if(hit.collider.transform.parent.gameObject ==passenger && stop != passenger){
 						Applybrakes = true;
 						stop = passenger;
 						busdoorclose = false;
@@ -91,11 +91,11 @@ GameObject stop;
 		yield return new WaitForSeconds(1f);
 		stop.transform.GetChild(0).animation.Play();
 		// Runs only once, so each passenger moves 1.5 times one frame's delta, not a steady walk.
-		stop.transform.GetChild(0).transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(0).Translate(0,0,1.5f * Time.deltaTime);
 		stop.transform.GetChild(1).animation.Play();
-		stop.transform.GetChild(1).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(1).Translate(0,0,1.5f * Time.deltaTime);
 		stop.transform.GetChild(2).animation.Play();
-		stop.transform.GetChild(2).animation.transform.Translate(0,0,1.5f * Time.deltaTime);
+		stop.transform.GetChild(2).Translate(0,0,1.5f * Time.deltaTime);
 		
 	}
 
@@ -131,7 +131,7 @@ GameObject stop;
 		yield return new WaitForSeconds(2f);
 		StopCoroutine("Busanimation");
 		gameObject.GetComponent<CarController>().Pause(false);
-		stop.gameObject.SetActive(false);
+		stop.SetActive(false);
 		busAnimation = false;
 		cubeRotation.GetComponent<CubeRotate>().SetCameraFlagfront();
 	}
